@@ -826,5 +826,80 @@ namespace TEC_Control
 			// can be shown again.
 			this.Visible = false;	//hide form
 		}
+
+		/// <summary>
+		/// Sends a packet to the controller and shows whether it answered; returns the reply,
+		/// or null when it did not.
+		/// </summary>
+		private byte[] Exchange(int replyLength, params int[] packet)
+		{
+			byte[] reply = PIC.Send(replyLength, packet);
+			lblDeviceState.Text = reply == null ? "Disconnected" : "Connected";
+			return reply;
+		}
+
+		/// <summary>
+		/// Read PIC Values: 0xA2 returns the 30 bytes of the controller's settings.
+		/// </summary>
+		private void Read_PIC_Click(object sender, System.EventArgs e)
+		{
+			byte[] r = Exchange(30, 0xA2);
+			if (r == null)
+				return;
+			// Two-byte values come MSB first.
+			Serial_Value.Text = (r[0] << 8 | r[1]).ToString();
+			label_Model.Text = "Model: " + r[2];
+			label_MaxI_F.Text = r[3].ToString();
+			label_I_Offset.Text = (r[4] << 8 | r[5]).ToString();
+			label_Slope_m.Text = (r[6] << 8 | r[7]).ToString();
+			label_Inter_c.Text = (r[8] << 8 | r[9]).ToString();
+			numericUpDown_ADCi.Value = r[10] << 8 | r[11];
+			textBox_Exg_Therm.Text = r[12].ToString();
+			textBox_Dflt_Therm.Text = r[13].ToString();
+			textBox_Exg_Bridge.Text = r[14].ToString();
+			textBox_Dflt_Bridge.Text = r[15].ToString();
+		}
+
+		private void Save_Serial_No_Click(object sender, System.EventArgs e)
+		{
+			int serial = (int)numericUpDown_Serial_No_Cal.Value;
+			Exchange(0, 0x9F, serial >> 8, serial & 0xFF);
+		}
+
+		private void M_C_Save_Click(object sender, System.EventArgs e)
+		{
+			int m = (int)numericUpDown_m.Value;
+			int c = (int)numericUpDown_c.Value;
+			Exchange(0, 0xA0, m >> 8, m & 0xFF, c >> 8, c & 0xFF);
+		}
+
+		/// <summary>
+		/// Saves the max I factor x 100 (one byte) and the current offset (two bytes).
+		/// </summary>
+		private void Save_MaxI_F_Click(object sender, System.EventArgs e)
+		{
+			int offset = (int)numericUpDown_Ioffset_Cal.Value;
+			Exchange(0, 0xA1, (int)numericUpDown_Max_I_F.Value, offset >> 8, offset & 0xFF);
+		}
+
+		private void Set_Exg_Therm_Click(object sender, System.EventArgs e)
+		{
+			Exchange(0, 0x96, (int)numericUpDown_Therm.Value);
+		}
+
+		private void Save_Dflt_Therm_Click(object sender, System.EventArgs e)
+		{
+			Exchange(0, 0x97, (int)numericUpDown_Therm.Value);
+		}
+
+		private void Set_Exg_Bridge_Click(object sender, System.EventArgs e)
+		{
+			Exchange(0, 0x9B, (int)numeric_Bridge.Value);
+		}
+
+		private void Save_Dflt_Bridge_Click(object sender, System.EventArgs e)
+		{
+			Exchange(0, 0x9C, (int)numeric_Bridge.Value);
+		}
 	}
 }

@@ -565,5 +565,67 @@ namespace TEC_Control
             // UI.
             this.Visible = false;
         }
+
+        /// <summary>
+        /// Sends a packet to the controller and shows whether it answered; returns the reply, or
+        /// null when it did not.
+        /// </summary>
+        private byte[] Exchange(int replyLength, params int[] packet)
+        {
+            byte[] reply = PIC.Send(replyLength, packet);
+            lblDeviceState.Text = reply == null ? "Disconnected" : "Connected";
+            label_Error2.Text = reply == null ? "No reply from the controller" : "-";
+            return reply;
+        }
+
+        /// <summary>
+        /// Display Data: 0xA2 returns the controller's settings; each value is shown as the
+        /// scaled integer that its box holds.
+        /// </summary>
+        private void Read_Temp_Cal_Data(object sender, System.EventArgs e)
+        {
+            byte[] r = Exchange(30, 0xA2);
+            if (r == null)
+                return;
+            // Two-byte values come MSB first; A, B and C are signed.
+            Serial_Value.Text = (r[0] << 8 | r[1]).ToString();
+            label_Model.Text = "Model: " + r[2];
+            label_A.Text = ((short)(r[16] << 8 | r[17])).ToString();
+            label_B.Text = ((short)(r[18] << 8 | r[19])).ToString();
+            label_C.Text = ((short)(r[20] << 8 | r[21])).ToString();
+            label_S.Text = (r[22] << 8 | r[23]).ToString();
+            label_R.Text = (r[24] << 8 | r[25]).ToString();
+            label_Q.Text = (r[26] << 8 | r[27]).ToString();
+            numericUpDown_ADC_Temp.Value = r[28] << 8 | r[29];
+            displayDataCheck = 1;
+        }
+
+        /// <summary>
+        /// Saves A, B and C with 0xA3; a negative value goes as 16-bit two's complement.
+        /// </summary>
+        private void Click_Save_ABCtemp(object sender, System.EventArgs e)
+        {
+            int a = (int)numericUpDown_A.Value;
+            int b = (int)numericUpDown_B.Value;
+            int c = (int)numericUpDown_C.Value;
+            Exchange(0, 0xA3, a >> 8 & 0xFF, a & 0xFF, b >> 8 & 0xFF, b & 0xFF, c >> 8 & 0xFF, c & 0xFF);
+        }
+
+        /// <summary>
+        /// Saves S, R and Q with 0xA4.
+        /// </summary>
+        private void Click_Save_SRtemp(object sender, System.EventArgs e)
+        {
+            int s = (int)numericUpDown_S.Value;
+            int r = (int)numericUpDown_R.Value;
+            int q = (int)numericUpDown_Q.Value;
+            sMSB = s >> 8;
+            sLSB = s & 0xFF;
+            rMSB = r >> 8;
+            rLSB = r & 0xFF;
+            qMSB = q >> 8;
+            qLSB = q & 0xFF;
+            Exchange(0, 0xA4, sMSB, sLSB, rMSB, rLSB, qMSB, qLSB);
+        }
     }
 }
