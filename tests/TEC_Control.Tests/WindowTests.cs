@@ -1,6 +1,4 @@
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -141,11 +139,8 @@ namespace TEC_Control.Tests
 		[Fact]
 		public void NoAnswerChangesNothingButTheState()
 		{
-			// Nothing listens on a port that was just freed.
-			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-			closed.Start();
-			PIC.Address = "127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port;
-			closed.Stop();
+			// Nothing listens on the port of a fake that was just stopped.
+			new FakeController().Dispose();
 			using (Form setUp = Shown(new Calibration1()))
 			using (Form tempCal = Shown(new Temp_Calibration()))
 			{
