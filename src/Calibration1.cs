@@ -58,7 +58,7 @@ namespace TEC_Control
 		private System.Windows.Forms.Button button_Set_Therm;
 		private System.Windows.Forms.TextBox textBox_Dflt_Bridge;
 		private System.Windows.Forms.Label label7;
-		private System.Windows.Forms.Label label_Photo_Diode;
+		private System.Windows.Forms.Label label_Thermistor;
 		private System.Windows.Forms.Button button_Save_Dflt_Therm;
 		/// <summary>
 		/// This and numeric_Bridge are limited to 0 to 128. The existing and default boxes beside
@@ -156,7 +156,7 @@ namespace TEC_Control
 			this.button_Set_Therm = new System.Windows.Forms.Button();
 			this.textBox_Dflt_Bridge = new System.Windows.Forms.TextBox();
 			this.label7 = new System.Windows.Forms.Label();
-			this.label_Photo_Diode = new System.Windows.Forms.Label();
+			this.label_Thermistor = new System.Windows.Forms.Label();
 			this.button_Save_Dflt_Therm = new System.Windows.Forms.Button();
 			this.numericUpDown_Therm = new System.Windows.Forms.NumericUpDown();
 			this.textBox_Dflt_Therm = new System.Windows.Forms.TextBox();
@@ -577,7 +577,7 @@ namespace TEC_Control
 			this.groupBox_Thermistor.Controls.Add(this.button_Set_Therm);
 			this.groupBox_Thermistor.Controls.Add(this.textBox_Dflt_Bridge);
 			this.groupBox_Thermistor.Controls.Add(this.label7);
-			this.groupBox_Thermistor.Controls.Add(this.label_Photo_Diode);
+			this.groupBox_Thermistor.Controls.Add(this.label_Thermistor);
 			this.groupBox_Thermistor.Controls.Add(this.button_Save_Dflt_Therm);
 			this.groupBox_Thermistor.Controls.Add(this.numericUpDown_Therm);
 			this.groupBox_Thermistor.Controls.Add(this.textBox_Dflt_Therm);
@@ -637,14 +637,14 @@ namespace TEC_Control
 			this.label7.TabIndex = 96;
 			this.label7.Text = "Offset";
 			// 
-			// label_Photo_Diode
+			// label_Thermistor
 			// 
-			this.label_Photo_Diode.AutoSize = true;
-			this.label_Photo_Diode.Location = new System.Drawing.Point(6, 39);
-			this.label_Photo_Diode.Name = "label_Photo_Diode";
-			this.label_Photo_Diode.Size = new System.Drawing.Size(62, 13);
-			this.label_Photo_Diode.TabIndex = 86;
-			this.label_Photo_Diode.Text = "Thermistor  ";
+			this.label_Thermistor.AutoSize = true;
+			this.label_Thermistor.Location = new System.Drawing.Point(6, 39);
+			this.label_Thermistor.Name = "label_Thermistor";
+			this.label_Thermistor.Size = new System.Drawing.Size(62, 13);
+			this.label_Thermistor.TabIndex = 86;
+			this.label_Thermistor.Text = "Thermistor  ";
 			// 
 			// button_Save_Dflt_Therm
 			// 
